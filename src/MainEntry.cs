@@ -1,0 +1,308 @@
+/*
+ * Entry point that either installs the browser unattended when the first argument is exactly "-s",
+ * or otherwise opens the 安装界面 window. The silent path reads the install folder from the saved
+ * "ysbrowser/install/path" setting, stops running copies, writes the bundled archive and a 32- or
+ * 64-bit rar.exe into that folder, runs the extractor and waits, then writes the browser and
+ * uninstaller executables. After shortcuts, the uninstall registration and the
+ * mod_handle.addIESupport call, it saves the path, starts the browser and kills its own process.
+ * Nearly every step has its own try block that discards the error, so one failed step does not
+ * stop the next.
+ */
+using System;
+using System.Diagnostics;
+using System.Drawing.Imaging;
+using System.IO;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using System.Threading;
+using System.Windows.Forms;
+using System.Runtime.InteropServices;
+using 游隼浏览器安装程序.My;
+using 游隼浏览器安装程序.My.Resources;
+
+namespace 游隼浏览器安装程序
+{
+    [StandardModule]
+    internal static class MainEntry
+    {
+        /// <summary>
+        /// Set to "1" only on the silent path; it stays null when the window is shown.
+        /// </summary>
+        public static string Silence;
+
+        /// <summary>
+        /// Holds the window passed to Application.Run; it is assigned only when the window path
+        /// runs.
+        /// </summary>
+        public static 安装界面 主程序;
+
+        [DllImport("user32.dll")]
+        internal static extern bool SetProcessDPIAware();
+        [STAThread]
+        public static void main(string[] cmdArgs)
+        {
+            // These empty handlers discard errors. CatchException sends UI-thread exceptions to
+            // the ThreadException handler, so no error dialog appears.
+            Application.ThreadException += new ThreadExceptionEventHandler((s1, e1) => { });
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+            AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler((s1, e1) => { });
+
+            if (cmdArgs.Length > 0 && (cmdArgs[0] == "-s"))
+            {
+                try
+                {
+                    // Any exception not caught by an inner try lands in the outer catch, and main
+                    // then continues to the window below.
+                    Silence = "1";
+
+                    try
+                    {
+                        // The arrays are typed as Array, so each element is fetched and Kill is
+                        // called through late binding. If one Kill throws, the remaining processes
+                        // in both loops are skipped.
+                        Array array1 = Process.GetProcessesByName("游隼浏览器");
+                        Array array2 = Process.GetProcessesByName("process");
+                        int upperBound1 = array1.Length - 1;
+                        int upperBound2 = array2.Length - 1;
+                        for (int i = 0; i <= upperBound1; i++)
+                        {
+                            NewLateBinding.LateCall(NewLateBinding.LateIndexGet(array1, new object[] { i }, null), null, "Kill", new object[0], null, null, null, true);
+                        }
+                        for (int i = 0; i <= upperBound2; i++)
+                        {
+                            NewLateBinding.LateCall(NewLateBinding.LateIndexGet(array2, new object[] { i }, null), null, "Kill", new object[0], null, null, null, true);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        // Each SetProjectError and ClearProjectError pair records the error in the
+                        // Visual Basic Err object and clears it at once, so the exception is
+                        // ignored.
+                        ProjectData.SetProjectError(ex);
+                        ProjectData.ClearProjectError();
+                    }
+                    // The path has file names appended with no separator, so it must end with one.
+                    // If no setting exists, the path is empty and every file goes to the current
+                    // working directory.
+                    string path = Interaction.GetSetting("ysbrowser", "install", "path", "");
+                    string exePath = path + "游隼浏览器.exe";
+
+                    //创建目录
+                    try
+                    {
+                        My.MyProject.Computer.FileSystem.CreateDirectory(path);
+                    }
+                    catch (Exception ex)
+                    {
+                        ProjectData.SetProjectError(ex);
+                        ProjectData.ClearProjectError();
+                    }
+                    //设置目录权限并检测磁盘空间
+                    try
+                    {
+                        mod_handle.AddDirectorySecurity(path, "Administrator", "RW");
+                        // The text before the first colon is passed as the drive. For "D:\Apps\"
+                        // that is "D". A result of exactly 0 ends main with no install, but an
+                        // exception here is ignored and the install goes on.
+                        if (mod_handle.GetHardDiskFreeSpace(Strings.Split(path, ":", -1, CompareMethod.Binary)[0]) == 0L)
+                        {
+                            return;
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        ProjectData.SetProjectError(ex);
+                        ProjectData.ClearProjectError();
+                    }
+
+                    //释放主程序
+                    try
+                    {
+                        //释放install.rar文件
+                        System.Resources.ResourceManager resources = Resources.ResourceManager;
+                        // If the resource is missing, the cast gives null and buffer.Length
+                        // throws. The inner catch handles that, and the extractor step later
+                        // fails.
+                        byte[] buffer = (byte[])resources.GetObject("install");
+                        Stream stream = File.Create(path + "install.rar");
+                        stream.Write(buffer, 0, buffer.Length);
+                        stream.Close();
+                    }
+                    catch (Exception ex)
+                    {
+                        ProjectData.SetProjectError(ex);
+                        ProjectData.ClearProjectError();
+                    }
+                    try
+                    {
+                        // A true result writes the rar64 resource and false writes rar32, both to
+                        // the same rar.exe name.
+                        if (mod_handle.InternalCheckIsWow64() == true)
+                        {
+                            //释放rar文件
+                            System.Resources.ResourceManager resources = Resources.ResourceManager;
+                            byte[] buffer = (byte[])resources.GetObject("rar64");
+                            Stream stream = File.Create(path + "rar.exe");
+                            stream.Write(buffer, 0, buffer.Length);
+                            stream.Close();
+                        }
+                        else
+                        {
+                            //释放rar文件
+                            System.Resources.ResourceManager resources = Resources.ResourceManager;
+                            byte[] buffer = (byte[])resources.GetObject("rar32");
+                            Stream stream = File.Create(path + "rar.exe");
+                            stream.Write(buffer, 0, buffer.Length);
+                            stream.Close();
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        ProjectData.SetProjectError(ex);
+                        ProjectData.ClearProjectError();
+                    }
+                    //静默安装
+                    //解压主程序
+                    ProcessStartInfo p1 = new ProcessStartInfo();
+                    p1.WorkingDirectory = path;
+                    p1.WindowStyle = ProcessWindowStyle.Hidden;
+                    p1.FileName = path + "rar.exe";
+                    //解压主程序
+                    p1.Arguments = " x -o+ -xdata.db \"" + path + "install.rar\" \"" + path + "\"";
+
+                    // This call is outside any inner try. If rar.exe was not written, it throws
+                    // into the outer catch and the window opens instead.
+                    Process p = Process.Start(p1);
+                    // Waiting makes the extraction finish first. The executables written next then
+                    // replace any same-named files from the archive, rather than being overwritten
+                    // by the extractor.
+                    p.WaitForExit();
+
+                    //复制主程序文件
+                    try
+                    {
+                        System.Resources.ResourceManager resources = Resources.ResourceManager;
+                        byte[] buffer = (byte[])resources.GetObject("游隼浏览器");
+                        Stream stream = File.Create(path + "游隼浏览器.exe");
+                        stream.Write(buffer, 0, buffer.Length);
+                        stream.Close();
+                    }
+                    catch (Exception ex)
+                    {
+                        ProjectData.SetProjectError(ex);
+                        ProjectData.ClearProjectError();
+                    }
+                    //释放卸载程序文件
+                    try
+                    {
+                        System.Resources.ResourceManager resources = Resources.ResourceManager;
+                        byte[] buffer = (byte[])resources.GetObject("游隼浏览器卸载程序");
+                        Stream stream = File.Create(path + "游隼浏览器卸载程序.exe");
+                        stream.Write(buffer, 0, buffer.Length);
+                        stream.Close();
+                    }
+                    catch (Exception ex)
+                    {
+                        ProjectData.SetProjectError(ex);
+                        ProjectData.ClearProjectError();
+                    }
+
+                    //创建快捷方式
+                    try
+                    {
+                        mod_handle.CreateCustomDesktopShortcut(path, "游隼飞速浏览器", exePath);
+                    }
+                    catch (Exception ex)
+                    {
+                        ProjectData.SetProjectError(ex);
+                        // Only shortcut failures are reported to the user, even in silent mode.
+                        Interaction.MsgBox("创建快捷方式出错!", MsgBoxStyle.OkOnly, null);
+                        ProjectData.ClearProjectError();
+                    }
+                    try
+                    {
+                        mod_handle.CreateCustomStartMenuShortcut(path, "游隼浏览器", exePath);
+                        mod_handle.CreateCustomStartMenuShortcut(path, "游隼浏览器卸载程序", path + "游隼浏览器卸载程序.exe");
+                    }
+                    catch (Exception ex)
+                    {
+                        ProjectData.SetProjectError(ex);
+                        Interaction.MsgBox("创建快捷方式出错!", MsgBoxStyle.OkOnly, null);
+                        ProjectData.ClearProjectError();
+                    }
+
+                    // This call is outside any inner try, so an exception here skips everything
+                    // below, including saving the path and starting the browser.
+                    mod_handle.RegisterControlPanelProgram("游隼浏览器", path, path + "app.ico", path + "游隼浏览器卸载程序.exe");
+                    //注册组件
+                    try
+                    {
+                        mod_handle.addIESupport();
+                    }
+                    catch (Exception ex2)
+                    {
+                        ProjectData.SetProjectError(ex2);
+                        ProjectData.ClearProjectError();
+                    }
+                    // Writes back the same value read at the start.
+                    Interaction.SaveSetting("ysbrowser", "install", "path", path);
+                    ProcessStartInfo p2 = new ProcessStartInfo();
+                    p2.WorkingDirectory = path;
+
+                    p2.FileName = exePath;
+                    Process.Start(p2);
+
+                    // Killing the process ends it at once, so the return below is not reached and
+                    // the window never opens.
+                    Process.GetCurrentProcess().Kill();//=主程序退出
+                    return;
+                }
+                catch (Exception ex)
+                {
+                    ProjectData.SetProjectError(ex);
+                    ProjectData.ClearProjectError();
+                }
+            }
+            // Reached when the first argument is not "-s" or when the silent path threw into its
+            // outer catch.
+            try
+            {
+                Application.EnableVisualStyles();
+                Application.SetCompatibleTextRenderingDefault(false);
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                ProjectData.ClearProjectError();
+            }
+            //设置程序为高DPI感知
+            try
+            {
+                // Called before the window is created, so the form is laid out at the real screen
+                // DPI rather than scaled by the system.
+                SetProcessDPIAware();
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                ProjectData.ClearProjectError();
+            }
+            try
+            {
+                主程序 = new 安装界面();
+                Application.Run(主程序);
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                ProjectData.ClearProjectError();
+            }
+            // Runs after the window closes or its creation fails, and ends the process without
+            // normal shutdown.
+            Process.GetCurrentProcess().Kill();
+
+
+        }
+
+    }
+}
