@@ -39,7 +39,7 @@ namespace 游隼浏览器安装程序
         [DllImport("user32.dll")]
         internal static extern bool SetProcessDPIAware();
         [STAThread]
-        public static void main(string[] cmdArgs)
+        public static void Main(string[] cmdArgs)
         {
             // These empty handlers discard errors. CatchException sends UI-thread exceptions to
             // the ThreadException handler, so no error dialog appears.

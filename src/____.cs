@@ -385,7 +385,9 @@ namespace 游隼浏览器安装程序
                 startInfo1.WorkingDirectory = installPath;
                 startInfo1.WindowStyle = ProcessWindowStyle.Hidden;
                 startInfo1.FileName = installPath + "rar.exe";
-                startInfo1.Arguments = " x -o+ \"" + installPath + "install.rar\" \"" + installPath + "\"";
+                // installPath ends with a backslash, which is doubled here: a lone one before the
+                // closing quote would escape it, and the folder argument would run on.
+                startInfo1.Arguments = " x -o+ \"" + installPath + "install.rar\" \"" + installPath + "\\\"";
                 var proc = Process.Start(startInfo1);
                 proc.WaitForExit();
 
