@@ -34,6 +34,11 @@ namespace DSkin.Controls
 {
     public class DSkinLabel : Label
     {
+        // The designer sets AutoSize only where it is false, so DSkin's labels size to their text.
+        public DSkinLabel()
+        {
+            AutoSize = true;
+        }
     }
 
     public class DSkinCheckBox : CheckBox
