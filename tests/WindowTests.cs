@@ -37,31 +37,32 @@ public class WindowTests : IDisposable
     }
 
     /// <summary>
-    /// Raises a mouse event on a control, as the pointer does.
+    /// Raises an event of a control, as the pointer does.
     /// </summary>
     private static void Raise(Control control, string name, EventArgs e)
     {
-        typeof(Control).GetMethod("On" + name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+        control.GetType().GetMethod("On" + name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
     }
 
     /// <summary>
-    /// Runs a step that opens a message box, clicks the box's button of that text, and gives
-    /// back the box's prompt (a field of Mono's MessageBox form, which draws it itself).
+    /// Runs a step that opens a modal dialog, makes a choice in it if one is given, clicks the
+    /// dialog's button of that text as a user would, and gives back the dialog.
     /// </summary>
-    private static string AnswerMessageBox(string button, Action step)
+    private static Form AnswerDialog(string button, Action step, Action<Form> choose = null)
     {
-        string prompt = null;
+        Form dialog = null;
         var timer = new Timer { Interval = 100 };
         timer.Tick += (s, e) =>
         {
-            foreach (Form box in Application.OpenForms)
+            foreach (Form form in Application.OpenForms)
             {
-                foreach (Control control in box.Controls)
+                foreach (Control control in form.Controls)
                 {
-                    if (box.Modal && control.Text == button)
+                    if (form.Modal && control is Button && control.Text == button)
                     {
                         timer.Stop();
-                        prompt = (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                        dialog = form;
+                        choose?.Invoke(form);
                         ((Button)control).PerformClick();
                         return;
                     }
@@ -71,7 +72,15 @@ public class WindowTests : IDisposable
         timer.Start();
         step();
         timer.Dispose();
-        return prompt;
+        return dialog;
+    }
+
+    /// <summary>
+    /// The prompt of Mono's message box, which draws it itself.
+    /// </summary>
+    private static string PromptOf(Form messageBox)
+    {
+        return (string)messageBox.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(messageBox);
     }
 
     [Fact]
@@ -84,11 +93,24 @@ public class WindowTests : IDisposable
     }
 
     [Fact]
-    public void ChangeLinkStaysFivePixelsRightOfTheFolderLabel()
+    public void ChangeLinkChoosesTheFolderAndFollowsTheLabel()
     {
+        LinkLabel change = Find<LinkLabel>("LinkLabel1");
+        // Mono's folder dialog lists Desktop, and under it Personal, the home folder.
+        AnswerDialog("OK", () => Raise(change, "LinkClicked", new LinkLabelLinkClickedEventArgs(change.Links[0])), dialog =>
+        {
+            foreach (Control control in dialog.Controls)
+            {
+                if (control is TreeView)
+                {
+                    ((TreeView)control).SelectedNode = ((TreeView)control).Nodes[0].Nodes[0];
+                }
+            }
+        });
         Label path = Find<Label>("path");
+        Assert.Equal(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\游隼浏览器\", path.Text);
         path.Width = 250;
-        Assert.Equal(path.Right + 5, Find<LinkLabel>("LinkLabel1").Left);
+        Assert.Equal(path.Right + 5, change.Left);
     }
 
     [Fact]
@@ -108,9 +130,9 @@ public class WindowTests : IDisposable
     public void CloseAsksAndOnlyOkCloses()
     {
         Button close = Find<Button>("关闭按钮");
-        Assert.Equal("退出安装程序？", AnswerMessageBox("Cancel", close.PerformClick));
+        Assert.Equal("退出安装程序？", PromptOf(AnswerDialog("Cancel", close.PerformClick)));
         Assert.False(window.IsDisposed);
-        Assert.Equal("退出安装程序？", AnswerMessageBox("OK", close.PerformClick));
+        Assert.Equal("退出安装程序？", PromptOf(AnswerDialog("OK", close.PerformClick)));
         Assert.True(window.IsDisposed);
     }
 
