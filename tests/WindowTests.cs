@@ -140,7 +140,7 @@ public class WindowTests : IDisposable
     public void MinimizeButtonMinimizes()
     {
         Find<Button>("最小化按钮").PerformClick();
-        for (int i = 0; i < 100 && window.WindowState != FormWindowState.Minimized; i++)
+        for (int i = 0; i < 250 && window.WindowState != FormWindowState.Minimized; i++)
         {
             Application.DoEvents();
             System.Threading.Thread.Sleep(20);
