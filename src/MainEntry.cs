@@ -6,7 +6,7 @@
  * uninstaller executables. After shortcuts, the uninstall registration and the
  * mod_handle.addIESupport call, it saves the path, starts the browser and kills its own process.
  * Nearly every step has its own try block that discards the error, so one failed step does not
- * stop the next.
+ * stop the next; a failed write of the archive or the browser opens the window instead.
  */
 using System;
 using System.Diagnostics;
@@ -121,17 +121,19 @@ namespace 游隼浏览器安装程序
                         //释放install.rar文件
                         System.Resources.ResourceManager resources = Resources.ResourceManager;
                         // If the resource is missing, the cast gives null and buffer.Length
-                        // throws. The inner catch handles that, and the extractor step later
-                        // fails.
+                        // throws. The inner catch passes that on to the outer catch, and the
+                        // window opens instead.
                         byte[] buffer = (byte[])resources.GetObject("install");
-                        Stream stream = File.Create(path + "install.rar");
-                        stream.Write(buffer, 0, buffer.Length);
-                        stream.Close();
+                        using (Stream stream = File.Create(path + "install.rar"))
+                        {
+                            stream.Write(buffer, 0, buffer.Length);
+                        }
                     }
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
                         ProjectData.ClearProjectError();
+                        throw;
                     }
                     try
                     {
@@ -142,18 +144,20 @@ namespace 游隼浏览器安装程序
                             //释放rar文件
                             System.Resources.ResourceManager resources = Resources.ResourceManager;
                             byte[] buffer = (byte[])resources.GetObject("rar64");
-                            Stream stream = File.Create(path + "rar.exe");
-                            stream.Write(buffer, 0, buffer.Length);
-                            stream.Close();
+                            using (Stream stream = File.Create(path + "rar.exe"))
+                            {
+                                stream.Write(buffer, 0, buffer.Length);
+                            }
                         }
                         else
                         {
                             //释放rar文件
                             System.Resources.ResourceManager resources = Resources.ResourceManager;
                             byte[] buffer = (byte[])resources.GetObject("rar32");
-                            Stream stream = File.Create(path + "rar.exe");
-                            stream.Write(buffer, 0, buffer.Length);
-                            stream.Close();
+                            using (Stream stream = File.Create(path + "rar.exe"))
+                            {
+                                stream.Write(buffer, 0, buffer.Length);
+                            }
                         }
                     }
                     catch (Exception ex)
@@ -183,23 +187,26 @@ namespace 游隼浏览器安装程序
                     {
                         System.Resources.ResourceManager resources = Resources.ResourceManager;
                         byte[] buffer = (byte[])resources.GetObject("游隼浏览器");
-                        Stream stream = File.Create(path + "游隼浏览器.exe");
-                        stream.Write(buffer, 0, buffer.Length);
-                        stream.Close();
+                        using (Stream stream = File.Create(path + "游隼浏览器.exe"))
+                        {
+                            stream.Write(buffer, 0, buffer.Length);
+                        }
                     }
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
                         ProjectData.ClearProjectError();
+                        throw;
                     }
                     //释放卸载程序文件
                     try
                     {
                         System.Resources.ResourceManager resources = Resources.ResourceManager;
                         byte[] buffer = (byte[])resources.GetObject("游隼浏览器卸载程序");
-                        Stream stream = File.Create(path + "游隼浏览器卸载程序.exe");
-                        stream.Write(buffer, 0, buffer.Length);
-                        stream.Close();
+                        using (Stream stream = File.Create(path + "游隼浏览器卸载程序.exe"))
+                        {
+                            stream.Write(buffer, 0, buffer.Length);
+                        }
                     }
                     catch (Exception ex)
                     {
@@ -231,9 +238,15 @@ namespace 游隼浏览器安装程序
                         ProjectData.ClearProjectError();
                     }
 
-                    // This call is outside any inner try, so an exception here skips everything
-                    // below, including saving the path and starting the browser.
-                    mod_handle.RegisterControlPanelProgram("游隼浏览器", path, path + "app.ico", path + "游隼浏览器卸载程序.exe");
+                    try
+                    {
+                        mod_handle.RegisterControlPanelProgram("游隼浏览器", path, path + "app.ico", path + "游隼浏览器卸载程序.exe");
+                    }
+                    catch (Exception ex)
+                    {
+                        ProjectData.SetProjectError(ex);
+                        ProjectData.ClearProjectError();
+                    }
                     //注册组件
                     try
                     {

@@ -336,6 +336,7 @@ namespace 游隼浏览器安装程序
             if (mod_handle.GetHardDiskFreeSpace(Strings.Split(installPath, ":", -1, CompareMethod.Binary)[0]) == 0)
             {
                 Interaction.MsgBox("当前驱动器空间不足，请重新选择", MsgBoxStyle.OkOnly);
+                Invoke(new MethodInvoker(delegate () { loadingPanel.Visible = false; }));
             }
             else
             {
@@ -343,13 +344,16 @@ namespace 游隼浏览器安装程序
                 {
                     var rm = My.Resources.Resources.ResourceManager;
                     var install = (byte[])rm.GetObject("install");
-                    var output = File.Create(installPath + "install.rar");
-                    output.Write(install, 0, install.Length);
-                    output.Close();
+                    using (var output = File.Create(installPath + "install.rar"))
+                    {
+                        output.Write(install, 0, install.Length);
+                    }
                 }
                 catch (Exception ex)
                 {
                     Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly);
+                    Invoke(new MethodInvoker(delegate () { loadingPanel.Visible = false; }));
+                    return;
                 }
 
                 try
@@ -360,22 +364,26 @@ namespace 游隼浏览器安装程序
                     {
                         var rm = My.Resources.Resources.ResourceManager;
                         var rar64 = (byte[])rm.GetObject("rar64");
-                        var output = File.Create(installPath + "rar.exe");
-                        output.Write(rar64, 0, rar64.Length);
-                        output.Close();
+                        using (var output = File.Create(installPath + "rar.exe"))
+                        {
+                            output.Write(rar64, 0, rar64.Length);
+                        }
                     }
                     else
                     {
                         var rm = My.Resources.Resources.ResourceManager;
                         var rar32 = (byte[])rm.GetObject("rar32");
-                        var output = File.Create(installPath + "rar.exe");
-                        output.Write(rar32, 0, rar32.Length);
-                        output.Close();
+                        using (var output = File.Create(installPath + "rar.exe"))
+                        {
+                            output.Write(rar32, 0, rar32.Length);
+                        }
                     }
                 }
                 catch (Exception ex)
                 {
-                    //pass
+                    Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly);
+                    Invoke(new MethodInvoker(delegate () { loadingPanel.Visible = false; }));
+                    return;
                 }
 
                 // The extractor runs only after both the archive and rar.exe are written. It
@@ -395,21 +403,25 @@ namespace 游隼浏览器安装程序
                 {
                     var rm = My.Resources.Resources.ResourceManager;
                     var browserExe = (byte[])rm.GetObject("游隼浏览器");
-                    var output = File.Create(installPath + "游隼浏览器.exe");
-                    output.Write(browserExe, 0, browserExe.Length);
-                    output.Close();
+                    using (var output = File.Create(installPath + "游隼浏览器.exe"))
+                    {
+                        output.Write(browserExe, 0, browserExe.Length);
+                    }
                 }
                 catch (Exception ex)
                 {
-                    //pass
+                    Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly);
+                    Invoke(new MethodInvoker(delegate () { loadingPanel.Visible = false; }));
+                    return;
                 }
                 try
                 {
                     var rm = My.Resources.Resources.ResourceManager;
                     var update = (byte[])rm.GetObject("自动更新程序");
-                    var output = File.Create(installPath + "自动更新程序.exe");
-                    output.Write(update, 0, update.Length);
-                    output.Close();
+                    using (var output = File.Create(installPath + "自动更新程序.exe"))
+                    {
+                        output.Write(update, 0, update.Length);
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -419,9 +431,10 @@ namespace 游隼浏览器安装程序
                 {
                     var rm = My.Resources.Resources.ResourceManager;
                     var uninstall = (byte[])rm.GetObject("游隼浏览器卸载程序");
-                    var output = File.Create(installPath + "游隼浏览器卸载程序.exe");
-                    output.Write(uninstall, 0, uninstall.Length);
-                    output.Close();
+                    using (var output = File.Create(installPath + "游隼浏览器卸载程序.exe"))
+                    {
+                        output.Write(uninstall, 0, uninstall.Length);
+                    }
                 }
                 catch (Exception ex)
                 {
@@ -450,7 +463,14 @@ namespace 游隼浏览器安装程序
                 string installDir = installPath;
                 string iconPath = installPath + "app.ico";
                 string uninstallPath = installPath + "游隼浏览器卸载程序.exe";
-                mod_handle.RegisterControlPanelProgram(displayName, installDir, iconPath, uninstallPath);
+                try
+                {
+                    mod_handle.RegisterControlPanelProgram(displayName, installDir, iconPath, uninstallPath);
+                }
+                catch (Exception ex)
+                {
+                    //pass
+                }
 
                 if (DSkinCheckBox2.Checked == true)
                 {

@@ -86,4 +86,36 @@ public class InstallTests
         Assert.True(File.Exists(label + "/游隼浏览器.exe"));
         Assert.Equal(label + @"\", Interaction.GetSetting("valrivik", "install", "path", ""));
     }
+
+    [Fact]
+    public void WindowInstallStopsOnTheErrorWhenRarOrTheBrowserCannotBeWritten()
+    {
+        foreach (string name in new[] { "rar.exe", "游隼浏览器.exe" })
+        {
+            string folder = NewFolder();
+            var window = new 安装界面();
+            window.Show();
+            WindowTests.Find<Label>(window, "path").Text = folder + @"\";
+            Control loading = WindowTests.Find<Control>(window, "loadingPanel");
+            // A running copy that could not be ended holds the file.
+            using (File.Open(folder + "/" + name, FileMode.Create, FileAccess.Write, FileShare.None))
+            {
+                Form message = WindowTests.AnswerDialog("OK", () =>
+                {
+                    window.setup();
+                    bool shown = false;
+                    for (int i = 0; i < 300 && !(shown && !loading.Visible); i++)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(50);
+                        shown |= loading.Visible;
+                    }
+                });
+                Assert.NotNull(message);
+            }
+            Assert.False(loading.Visible, name);
+            Assert.False(window.IsDisposed, name);
+            window.Dispose();
+        }
+    }
 }

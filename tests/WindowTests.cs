@@ -48,7 +48,7 @@ public class WindowTests : IDisposable
     /// Runs a step that opens a modal dialog, makes a choice in it if one is given, clicks the
     /// dialog's button of that text as a user would, and gives back the dialog.
     /// </summary>
-    private static Form AnswerDialog(string button, Action step, Action<Form> choose = null)
+    internal static Form AnswerDialog(string button, Action step, Action<Form> choose = null)
     {
         Form dialog = null;
         var timer = new Timer { Interval = 100 };
