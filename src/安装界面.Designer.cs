@@ -185,7 +185,7 @@ namespace 游隼浏览器安装程序
 			//
 			//header
 			//
-			this.header.Anchor = (AnchorStyles) (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
+			this.header.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			this.header.BackColor = Color.White;
 			this.header.Borders.AllColor = Color.Silver;
 			this.header.Borders.BottomColor = Color.Silver;
@@ -227,7 +227,7 @@ namespace 游隼浏览器安装程序
 			//最小化按钮
 			//
 			this.最小化按钮.AdaptImage = true;
-			this.最小化按钮.Anchor = (AnchorStyles) (AnchorStyles.Top | AnchorStyles.Right);
+			this.最小化按钮.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			this.最小化按钮.BaseColor = Color.Transparent;
 			this.最小化按钮.ButtonBorderColor = Color.FromArgb(255, 102, 0);
 			this.最小化按钮.ButtonBorderWidth = 1;
@@ -255,7 +255,7 @@ namespace 游隼浏览器安装程序
 			//关闭按钮
 			//
 			this.关闭按钮.AdaptImage = true;
-			this.关闭按钮.Anchor = (AnchorStyles) (AnchorStyles.Top | AnchorStyles.Right);
+			this.关闭按钮.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			this.关闭按钮.BaseColor = Color.Transparent;
 			this.关闭按钮.ButtonBorderColor = Color.FromArgb(255, 102, 0);
 			this.关闭按钮.ButtonBorderWidth = 1;
@@ -282,7 +282,7 @@ namespace 游隼浏览器安装程序
 			//DSkinButton2
 			//
 			this.DSkinButton2.AdaptImage = false;
-			this.DSkinButton2.Anchor = (AnchorStyles) (AnchorStyles.Top | AnchorStyles.Right);
+			this.DSkinButton2.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 			this.DSkinButton2.BaseColor = Color.FromArgb(133, 186, 233);
 			this.DSkinButton2.ButtonBorderColor = Color.Gray;
 			this.DSkinButton2.ButtonBorderWidth = 1;
@@ -342,7 +342,7 @@ namespace 游隼浏览器安装程序
 			//
 			//DSkinLabel2
 			//
-			this.DSkinLabel2.Anchor = (AnchorStyles) (AnchorStyles.Bottom | AnchorStyles.Right);
+			this.DSkinLabel2.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			this.DSkinLabel2.Font = new Font("微软雅黑", 27f, FontStyle.Regular, GraphicsUnit.Pixel, 134);
 			this.DSkinLabel2.ForeColor = Color.Black;
 			this.DSkinLabel2.Location = new Point(81, 242);
@@ -398,7 +398,7 @@ namespace 游隼浏览器安装程序
 			//
 			//body
 			//
-			this.body.Anchor = (AnchorStyles) (AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
+			this.body.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			this.body.BackColor = Color.White;
 			this.body.Location = new Point(0, 368);
 			this.body.Name = "body";

@@ -78,7 +78,7 @@ namespace 游隼浏览器安装程序
 			addMouseMove(body);
 			addMouseMove(loadingPanel);
 
-			btn.HoverColor = Color.FromArgb(255, 102, 0);
+			btn.HoverColor = 风格颜色;
 			btn.PressColor = Color.FromArgb(200, 255, 102, 0);
 
 			btn.MouseMove += btn_MouseMove;
@@ -235,7 +235,7 @@ namespace 游隼浏览器安装程序
 
 		private void RestoreInstallButton()
 		{
-			btn.ForeColor = Color.FromArgb(255, 102, 0);
+			btn.ForeColor = 风格颜色;
 		}
 
 		private void 关闭按钮_MouseMove(object s8, MouseEventArgs e8)
@@ -459,13 +459,9 @@ namespace 游隼浏览器安装程序
                     Interaction.MsgBox("创建快捷方式出错!", MsgBoxStyle.OkOnly);
                 }
 
-                string displayName = "游隼飞速浏览器";
-                string installDir = installPath;
-                string iconPath = installPath + "app.ico";
-                string uninstallPath = installPath + "游隼浏览器卸载程序.exe";
                 try
                 {
-                    mod_handle.RegisterControlPanelProgram(displayName, installDir, iconPath, uninstallPath);
+                    mod_handle.RegisterControlPanelProgram("游隼飞速浏览器", installPath, installPath + "app.ico", installPath + "游隼浏览器卸载程序.exe");
                 }
                 catch (Exception ex)
                 {
