@@ -43,9 +43,9 @@ namespace 游隼浏览器安装程序
         {
             // These empty handlers discard errors. CatchException sends UI-thread exceptions to
             // the ThreadException handler, so no error dialog appears.
-            Application.ThreadException += new ThreadExceptionEventHandler((s1, e1) => { });
+            Application.ThreadException += new ThreadExceptionEventHandler((sender, e) => { });
             Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
-            AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler((s1, e1) => { });
+            AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler((sender, e) => { });
 
             if (cmdArgs.Length > 0 && (cmdArgs[0] == "-s"))
             {

@@ -661,7 +661,7 @@ namespace 游隼浏览器安装程序
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value1 = DSkinButton3_Click;
+				EventHandler value1 = 最小化按钮_Click;
 				DSkinButton oldValue = _最小化按钮;
 				if (oldValue != null)
 				{
@@ -688,7 +688,7 @@ namespace 游隼浏览器安装程序
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				EventHandler value1 = DSkinButton2_Click;
+				EventHandler value1 = 关闭按钮_Click;
 				DSkinButton oldValue = _关闭按钮;
 				if (oldValue != null)
 				{

@@ -57,14 +57,14 @@ namespace 游隼浏览器安装程序
 
 		private void addMouseMove(Control obj)
 		{
-			obj.MouseDown += (s1, e1) =>
+			obj.MouseDown += (sender, e) =>
 			{
-				if (e1.Button == MouseButtons.Left)
+				if (e.Button == MouseButtons.Left)
 				{
 					// This is the negated offset of the click from the form's corner. For example,
 					// a click at (10,5) on body (Left 0, Top 368) gives (-10,-373). Adding it to
 					// the cursor at (500,600) places the form at (490,227).
-					mouseOff = new Point(-e1.X - obj.Left, -e1.Y - obj.Top);
+					mouseOff = new Point(-e.X - obj.Left, -e.Y - obj.Top);
 					leftFlag = true;
 				}
 			};
@@ -95,7 +95,7 @@ namespace 游隼浏览器安装程序
 
 		}
 
-		private void DSkinButton2_Click(object sender, EventArgs e)
+		private void 关闭按钮_Click(object sender, EventArgs e)
 		{
 			// This is wired to the close button. The form closes only when the user answers OK.
 			MessageBeep(MB_ICONEXCLAMATION);
@@ -144,7 +144,7 @@ namespace 游隼浏览器安装程序
 			setup_bak.RunWorkerAsync();
 		}
 
-		private void DSkinButton3_Click(object sender, EventArgs e)
+		private void 最小化按钮_Click(object sender, EventArgs e)
 		{
 			this.WindowState = FormWindowState.Minimized;
 		}
@@ -183,7 +183,7 @@ namespace 游隼浏览器安装程序
 		}
 
 		#region 不要标题栏的窗口拖动实现
-		private void Drag_MouseMove(object s2, MouseEventArgs e2)
+		private void Drag_MouseMove(object sender, MouseEventArgs e)
 		{
 			if (leftFlag)
 			{
@@ -193,7 +193,7 @@ namespace 游隼浏览器安装程序
 			}
 		}
 
-		private void Drag_MouseUp(object s3, MouseEventArgs e3)
+		private void Drag_MouseUp(object sender, MouseEventArgs e)
 		{
 			EndDrag();
 		}
@@ -207,7 +207,7 @@ namespace 游隼浏览器安装程序
 		}
 		#endregion
 
-		private void btn_MouseMove(object s4, MouseEventArgs e4)
+		private void btn_MouseMove(object sender, MouseEventArgs e)
 		{
 			HighlightInstallButton();
 		}
@@ -218,7 +218,7 @@ namespace 游隼浏览器安装程序
 			btn.ButtonBorderColor = btn.HoverColor;
 		}
 
-		private void btn_MouseDown(object s5, MouseEventArgs e5)
+		private void btn_MouseDown(object sender, MouseEventArgs e)
 		{
 			PressInstallButton();
 		}
@@ -228,7 +228,7 @@ namespace 游隼浏览器安装程序
 			btn.ButtonBorderColor = btn.PressColor;
 		}
 
-		private void btn_MouseLeave(object s6, EventArgs e6)
+		private void btn_MouseLeave(object sender, EventArgs e)
 		{
 			RestoreInstallButton();
 		}
@@ -238,7 +238,7 @@ namespace 游隼浏览器安装程序
 			btn.ForeColor = 风格颜色;
 		}
 
-		private void 关闭按钮_MouseMove(object s8, MouseEventArgs e8)
+		private void 关闭按钮_MouseMove(object sender, MouseEventArgs e)
 		{
 			HighlightCloseButton();
 		}
@@ -248,7 +248,7 @@ namespace 游隼浏览器安装程序
 			关闭按钮.ForeColor = Color.Red;
 		}
 
-		private void 关闭按钮_MouseLeave(object s9, EventArgs e9)
+		private void 关闭按钮_MouseLeave(object sender, EventArgs e)
 		{
 			RestoreCloseButton();
 		}
@@ -258,7 +258,7 @@ namespace 游隼浏览器安装程序
 			关闭按钮.ForeColor = Color.Black;
 		}
 
-		private void 最小化按钮_MouseMove(object s10, MouseEventArgs e10)
+		private void 最小化按钮_MouseMove(object sender, MouseEventArgs e)
 		{
 			HighlightMinimizeButton();
 		}
@@ -268,7 +268,7 @@ namespace 游隼浏览器安装程序
 			最小化按钮.ForeColor = Color.DodgerBlue;
 		}
 
-		private void 最小化按钮_MouseLeave(object s11, EventArgs e11)
+		private void 最小化按钮_MouseLeave(object sender, EventArgs e)
 		{
 			RestoreMinimizeButton();
 		}
@@ -278,7 +278,7 @@ namespace 游隼浏览器安装程序
 			最小化按钮.ForeColor = Color.Gray;
 		}
 
-		private void setup_bak_DoWork(object s12, DoWorkEventArgs e12)
+		private void setup_bak_DoWork(object sender, DoWorkEventArgs e)
 		{
 			RunInstall();
 		}
