@@ -60,17 +60,17 @@ namespace 游隼浏览器安装程序
                         // The arrays are typed as Array, so each element is fetched and Kill is
                         // called through late binding. If one Kill throws, the remaining processes
                         // in both loops are skipped.
-                        Array array1 = Process.GetProcessesByName("游隼浏览器");
-                        Array array2 = Process.GetProcessesByName("process");
-                        int upperBound1 = array1.Length - 1;
-                        int upperBound2 = array2.Length - 1;
-                        for (int i = 0; i <= upperBound1; i++)
+                        Array browsers = Process.GetProcessesByName("游隼浏览器");
+                        Array processes = Process.GetProcessesByName("process");
+                        int lastBrowser = browsers.Length - 1;
+                        int lastProcess = processes.Length - 1;
+                        for (int i = 0; i <= lastBrowser; i++)
                         {
-                            NewLateBinding.LateCall(NewLateBinding.LateIndexGet(array1, new object[] { i }, null), null, "Kill", new object[0], null, null, null, true);
+                            NewLateBinding.LateCall(NewLateBinding.LateIndexGet(browsers, new object[] { i }, null), null, "Kill", new object[0], null, null, null, true);
                         }
-                        for (int i = 0; i <= upperBound2; i++)
+                        for (int i = 0; i <= lastProcess; i++)
                         {
-                            NewLateBinding.LateCall(NewLateBinding.LateIndexGet(array2, new object[] { i }, null), null, "Kill", new object[0], null, null, null, true);
+                            NewLateBinding.LateCall(NewLateBinding.LateIndexGet(processes, new object[] { i }, null), null, "Kill", new object[0], null, null, null, true);
                         }
                     }
                     catch (Exception ex)
@@ -167,20 +167,20 @@ namespace 游隼浏览器安装程序
                     }
                     //静默安装
                     //解压主程序
-                    ProcessStartInfo p1 = new ProcessStartInfo();
-                    p1.WorkingDirectory = path;
-                    p1.WindowStyle = ProcessWindowStyle.Hidden;
-                    p1.FileName = path + "rar.exe";
+                    ProcessStartInfo extractInfo = new ProcessStartInfo();
+                    extractInfo.WorkingDirectory = path;
+                    extractInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                    extractInfo.FileName = path + "rar.exe";
                     //解压主程序
-                    p1.Arguments = " x -o+ -xdata.db \"" + path + "install.rar\" \"" + path + "\"";
+                    extractInfo.Arguments = " x -o+ -xdata.db \"" + path + "install.rar\" \"" + path + "\"";
 
                     // This call is outside any inner try. If rar.exe was not written, it throws
                     // into the outer catch and the window opens instead.
-                    Process p = Process.Start(p1);
+                    Process extractor = Process.Start(extractInfo);
                     // Waiting makes the extraction finish first. The executables written next then
                     // replace any same-named files from the archive, rather than being overwritten
                     // by the extractor.
-                    p.WaitForExit();
+                    extractor.WaitForExit();
 
                     //复制主程序文件
                     try
@@ -252,18 +252,18 @@ namespace 游隼浏览器安装程序
                     {
                         mod_handle.addIESupport();
                     }
-                    catch (Exception ex2)
+                    catch (Exception ex)
                     {
-                        ProjectData.SetProjectError(ex2);
+                        ProjectData.SetProjectError(ex);
                         ProjectData.ClearProjectError();
                     }
                     // Writes back the same value read at the start.
                     Interaction.SaveSetting("ysbrowser", "install", "path", path);
-                    ProcessStartInfo p2 = new ProcessStartInfo();
-                    p2.WorkingDirectory = path;
+                    ProcessStartInfo browserInfo = new ProcessStartInfo();
+                    browserInfo.WorkingDirectory = path;
 
-                    p2.FileName = exePath;
-                    Process.Start(p2);
+                    browserInfo.FileName = exePath;
+                    Process.Start(browserInfo);
 
                     // Killing the process ends it at once, so the return below is not reached and
                     // the window never opens.

@@ -107,18 +107,18 @@ namespace 游隼浏览器安装程序
 
 		private void LinkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
-			var pathDig = new FolderBrowserDialog();
-			if (pathDig.ShowDialog() == DialogResult.OK)
+			var pathDialog = new FolderBrowserDialog();
+			if (pathDialog.ShowDialog() == DialogResult.OK)
 			{
 				// The folder name is appended with a trailing backslash. For example, "D:\" gives
 				// "D:\游隼浏览器\", and "D:\Apps" gives "D:\Apps\游隼浏览器\".
-				if (Strings.Right(pathDig.SelectedPath, 1) == @"\")
+				if (Strings.Right(pathDialog.SelectedPath, 1) == @"\")
 				{
-					path.Text = pathDig.SelectedPath + "游隼浏览器" + @"\";
+					path.Text = pathDialog.SelectedPath + "游隼浏览器" + @"\";
 				}
 				else
 				{
-					path.Text = pathDig.SelectedPath + @"\" + "游隼浏览器" + @"\";
+					path.Text = pathDialog.SelectedPath + @"\" + "游隼浏览器" + @"\";
 				}
 			}
 		}
@@ -139,9 +139,9 @@ namespace 游隼浏览器安装程序
 		{
 			// Each call starts a separate worker so the window keeps responding during the
 			// install.
-			var setup_bak = new BackgroundWorker();
-			setup_bak.DoWork += setup_bak_DoWork;
-			setup_bak.RunWorkerAsync();
+			var setupWorker = new BackgroundWorker();
+			setupWorker.DoWork += setupWorker_DoWork;
+			setupWorker.RunWorkerAsync();
 		}
 
 		private void 最小化按钮_Click(object sender, EventArgs e)
@@ -278,7 +278,7 @@ namespace 游隼浏览器安装程序
 			最小化按钮.ForeColor = Color.Gray;
 		}
 
-		private void setup_bak_DoWork(object sender, DoWorkEventArgs e)
+		private void setupWorker_DoWork(object sender, DoWorkEventArgs e)
 		{
 			RunInstall();
 		}
@@ -389,15 +389,15 @@ namespace 游隼浏览器安装程序
                 // The extractor runs only after both the archive and rar.exe are written. It
                 // extracts with overwrite into installPath and is awaited, so the executables
                 // written after it replace any files of the same name from the archive.
-                var startInfo1 = new ProcessStartInfo();
-                startInfo1.WorkingDirectory = installPath;
-                startInfo1.WindowStyle = ProcessWindowStyle.Hidden;
-                startInfo1.FileName = installPath + "rar.exe";
+                var extractInfo = new ProcessStartInfo();
+                extractInfo.WorkingDirectory = installPath;
+                extractInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                extractInfo.FileName = installPath + "rar.exe";
                 // installPath ends with a backslash, which is doubled here: a lone one before the
                 // closing quote would escape it, and the folder argument would run on.
-                startInfo1.Arguments = " x -o+ \"" + installPath + "install.rar\" \"" + installPath + "\\\"";
-                var proc = Process.Start(startInfo1);
-                proc.WaitForExit();
+                extractInfo.Arguments = " x -o+ \"" + installPath + "install.rar\" \"" + installPath + "\\\"";
+                var extractor = Process.Start(extractInfo);
+                extractor.WaitForExit();
 
                 try
                 {
@@ -504,19 +504,19 @@ namespace 游隼浏览器安装程序
                     // "setup_u123" saves aff "123" with from "aff", and "setup_abc" saves aff ""
                     // with from "abc". Replace drops every "u" in the segment, so "u1u2" gives
                     // "12". With no underscore, nothing is saved.
-                    var current_path = Path.GetFileNameWithoutExtension(System.Windows.Forms.Application.ExecutablePath);
-                    if (Strings.InStr(current_path, "_") > 0)
+                    var exeName = Path.GetFileNameWithoutExtension(System.Windows.Forms.Application.ExecutablePath);
+                    if (Strings.InStr(exeName, "_") > 0)
                     {
-                        var current_path_array = Strings.Split(current_path, "_", -1, CompareMethod.Binary);
-                        if (Strings.Left(current_path_array[1], 1) == "u")
+                        var exeNameParts = Strings.Split(exeName, "_", -1, CompareMethod.Binary);
+                        if (Strings.Left(exeNameParts[1], 1) == "u")
                         {
-                            Interaction.SaveSetting("valrivik", "aff", "aff", Strings.Replace(current_path_array[1], "u", "", 1, -1, CompareMethod.Binary));
+                            Interaction.SaveSetting("valrivik", "aff", "aff", Strings.Replace(exeNameParts[1], "u", "", 1, -1, CompareMethod.Binary));
                             Interaction.SaveSetting("valrivik", "from", "from", "aff");
                         }
                         else
                         {
                             Interaction.SaveSetting("valrivik", "aff", "aff", "");
-                            Interaction.SaveSetting("valrivik", "from", "from", current_path_array[1]);
+                            Interaction.SaveSetting("valrivik", "from", "from", exeNameParts[1]);
                         }
                     }
                 }
@@ -525,9 +525,9 @@ namespace 游隼浏览器安装程序
                     //pass
                 }
 
-                var startInfo = new ProcessStartInfo();
-                startInfo.WorkingDirectory = installPath;
-                startInfo.FileName = mainExePath;
+                var browserInfo = new ProcessStartInfo();
+                browserInfo.WorkingDirectory = installPath;
+                browserInfo.FileName = mainExePath;
 
                 Invoke(new MethodInvoker(delegate ()
                 {
@@ -544,7 +544,7 @@ namespace 游隼浏览器安装程序
                 // This keeps the finish image visible for two seconds before the browser starts.
                 Thread.Sleep(2000);
 
-                Process.Start(startInfo);
+                Process.Start(browserInfo);
                 // Close must run on the UI thread, because this method runs on the worker.
                 Invoke(new MethodInvoker(delegate()
                 {
